@@ -48,6 +48,6 @@ public class Singleton : MonoBehaviour {
 	}
 
 	public static string Int2Str(int _value) {
-		return _value.ToString ("N0", CultureInfo.InvariantCulture);
+		return Double2StrInt (_value);
 	}
 }
